@@ -176,10 +176,13 @@ namespace ScreenRuntime
                     ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker), sTargetURL);
                 Say("PerformTask_Before_ExecuteService", h.PerformTask_Before_ExecuteService(sControlID, sEventName, "", out sTargetURL, ref htContextItems,
                     ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker), sTargetURL);
-                Say("ExecuteService_Start", handler.ExecuteService_Start(ref sService));
-                bServiceResult = ilbo.PerformTask(sControlID, sEventName, "", out sTargetURL);
-                Say("PerformTask", bServiceResult, sTargetURL);
-                Say("ExecuteService_End", handler.ExecuteService_End(ref sService));
+                Step("ExecuteService", () =>
+                {
+                    Say("ExecuteService_Start", handler.ExecuteService_Start(ref sService));
+                    bServiceResult = ilbo.PerformTask(sControlID, sEventName, "", out sTargetURL);
+                    Say("PerformTask", bServiceResult, sTargetURL);
+                    Say("ExecuteService_End", handler.ExecuteService_End(ref sService));
+                }, e => handler.ExecuteService_ErrHdlr(ref sService, ref e));
                 Say("PerformTask_After_ExecuteService", h.PerformTask_After_ExecuteService(sControlID, sEventName, "", out sTargetURL, ref htContextItems,
                     ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker, ref bServiceResult), sTargetURL);
                 Say("PerformTask_End", h.PerformTask_End(sControlID, sEventName, "", out sTargetURL, ref htContextItems,
