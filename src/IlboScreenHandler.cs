@@ -1688,7 +1688,7 @@ namespace rtessvewcldt_
             }
             catch (Exception e)
             {
-                FillMessageObject("rtesscldtepslclmv : PreProcess1()", "ILBO0011", e.Message);
+                FillMessageObject("rtesscldtepslclmv : PreProcess2()", "ILBO0012", e.Message);
                 throw new Exception(e.Message, e);
             }
         }
@@ -1744,7 +1744,7 @@ namespace rtessvewcldt_
             }
             catch (Exception e)
             {
-                FillMessageObject("rtesscldtepslclmv : PreProcess1()", "ILBO0011", e.Message);
+                FillMessageObject("rtesscldtepslclmv : PreProcess2()", "ILBO0012", e.Message);
                 throw new Exception(e.Message, e);
             }
         }
@@ -1807,7 +1807,7 @@ namespace rtessvewcldt_
             }
             catch (Exception e)
             {
-                FillMessageObject("rtesscldtepslclmv : PreProcess1()", "ILBO0011", e.Message);
+                FillMessageObject("rtesscldtepslclmv : PreProcess3()", "ILBO0013", e.Message);
                 throw new Exception(e.Message, e);
             }
         }
@@ -1863,7 +1863,7 @@ namespace rtessvewcldt_
             }
             catch (Exception e)
             {
-                FillMessageObject("rtesscldtepslclmv : PreProcess1()", "ILBO0011", e.Message);
+                FillMessageObject("rtesscldtepslclmv : PreProcess3()", "ILBO0013", e.Message);
                 throw new Exception(e.Message, e);
             }
         }
